@@ -1,12 +1,8 @@
 namespace GALREVAN.Framework.Constants.Constants;
 
-/// <summary>
-/// Hằng số của ứng dụng
-/// </summary>
+/// <summary>Hằng số ứng dụng</summary>
 public static class AppConstants
 {
-    /// <summary>
-    /// ApplicationId gốc mặc định
-    /// </summary>
+    /// <summary>ApplicationId gốc mặc định</summary>
     public static readonly Guid RootAppId = new("00000000-0000-0000-0000-000000000001");
 }

@@ -1,12 +1,8 @@
 namespace GALREVAN.Framework.Constants.Constants;
 
-/// <summary>
-/// Tên các claim
-/// </summary>
+/// <summary>Tên các claim</summary>
 public static class ClaimConstants
 {
-    /// <summary>
-    /// Claim chứa UserId
-    /// </summary>
+    /// <summary>Claim chứa UserId</summary>
     public const string USER_ID = "UserId";
 }

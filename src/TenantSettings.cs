@@ -1,17 +1,11 @@
 namespace GALREVAN.Framework.MvcModules;
 
-/// <summary>
-/// Settings cho tenant/multi-tenancy support.
-/// </summary>
+/// <summary>Settings cho tenant</summary>
 public class TenantSettings
 {
-    /// <summary>
-    /// ApplicationId gốc của tenant
-    /// </summary>
+    /// <summary>ApplicationId gốc</summary>
     public Guid RootAppId { get; set; }
 
-    /// <summary>
-    /// Ngôn ngữ mặc định
-    /// </summary>
+    /// <summary>Ngôn ngữ mặc định</summary>
     public string? LanguageDefault { get; set; }
 }
