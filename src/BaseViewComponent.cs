@@ -15,7 +15,7 @@ namespace GALREVAN.Framework.MvcModules;
 ///     public XXXViewComponent(TenantSettings tenantSettings) : base(tenantSettings) { }
 /// }
 /// </remarks>
-public class BaseViewComponent : ViewComponent
+public abstract class BaseViewComponent : ViewComponent
 {
     /// <summary>
     /// Khởi tạo BaseViewComponent với TenantSettings

@@ -1,10 +1,10 @@
+using System.Reflection;
 using System.Security.Claims;
 using GALREVAN.Framework.Constants.Constants;
 using GALREVAN.Framework.MvcModules;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc.ViewComponents;
 using Xunit;
-
-namespace GALREVAN.Framework.Tests;
 
 public class BaseViewComponentTests
 {
@@ -17,13 +17,13 @@ public class BaseViewComponentTests
         public string Path => GetViewPath(this, "M", "Default.cshtml");
     }
 
-    static Module Make(Guid rootAppId = default, string? language = null, string? cookie = null, Claim? claim = null)
+    static Module Make(Guid rootAppId = default, string? language = null, string? cookie = null, Claim[]? claims = null)
     {
-        var httpContext = new DefaultHttpContext { User = new(new ClaimsIdentity(claim == null ? null : new[] { claim })) };
-        httpContext.Request.Headers.Cookie = "X-ApplicationId=" + cookie;
+        var context = new DefaultHttpContext { User = new(new ClaimsIdentity(claims)) };
+        context.Request.Headers.Cookie = "X-ApplicationId=" + cookie;
         return new(new() { RootAppId = rootAppId, LanguageDefault = language })
         {
-            ViewComponentContext = new() { ViewContext = new() { HttpContext = httpContext } }
+            ViewComponentContext = new() { ViewContext = new() { HttpContext = context } }
         };
     }
 
@@ -40,9 +40,9 @@ public class BaseViewComponentTests
     public void UserId_FromUserIdClaimElseNull()
     {
         var id = Guid.NewGuid();
-        Assert.Equal(id, Make(claim: new(ClaimConstants.USER_ID, id.ToString())).UserId);
-        Assert.Null(Make(claim: new("other", id.ToString())).UserId);
-        Assert.Null(Make(claim: new(ClaimConstants.USER_ID, "not a guid")).UserId);
+        Assert.Equal(id, Make(claims: [new(ClaimConstants.USER_ID, id.ToString())]).UserId);
+        Assert.Null(Make(claims: [new("other", id.ToString())]).UserId);
+        Assert.Null(Make(claims: [new(ClaimConstants.USER_ID, "x")]).UserId);
     }
 
     [Fact]
@@ -59,7 +59,11 @@ public class BaseViewComponentTests
         Assert.Equal("~/Views/PortalModules/M/Default.cshtml", module.Path);
         module.ModulePath = "Other";
         Assert.Equal("~/Views/PortalModules/M/Other.cshtml", module.Path);
-        module.ModulePath = "~/Views/X/Y.cshtml";
-        Assert.Equal("~/Views/X/Y.cshtml", module.Path);
+        module.ModulePath = "Views/Y";
+        Assert.Equal("Views/Y.cshtml", module.Path);
     }
+
+    [Fact]
+    public void BaseViewComponent_IsNotAViewComponent() =>
+        Assert.False(ViewComponentConventions.IsComponent(typeof(BaseViewComponent).GetTypeInfo()));
 }
