@@ -44,9 +44,9 @@ public abstract class BaseViewComponent : ViewComponent
     {
         // Ưu tiên từ Cookie
         if (Request.Cookies.TryGetValue("X-ApplicationId", out var appIdStr) &&
-            !string.IsNullOrEmpty(appIdStr))
+            Guid.TryParse(appIdStr, out var appId))
         {
-            return new Guid(appIdStr);
+            return appId;
         }
 
         // Fallback: TenantSettings

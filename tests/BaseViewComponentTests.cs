@@ -33,7 +33,7 @@ public class BaseViewComponentTests
         Guid cookie = Guid.NewGuid(), root = Guid.NewGuid();
         Assert.Equal(cookie, Make(root, cookie: cookie.ToString()).AppId);
         Assert.Equal(root, Make(root).AppId);
-        Assert.Equal(AppConstants.RootAppId, Make().AppId);
+        Assert.Equal(AppConstants.RootAppId, Make(cookie: "x").AppId);
     }
 
     [Fact]
